@@ -88,6 +88,8 @@ namespace GPIOTester
             appVersion = Application.ProductVersion;
             this.Text += " ver. " + appVersion;
             libVersion = ControllerGPIO.LibraryVersion();
+            string msg = string.Empty;
+            if (Helper.ClearLog(logFolder, logFileName, ref msg) == -1) createLog(msg);
             createLog("Running App ver. " + appVersion);
             createLog("Library ver. " + libVersion);
         }

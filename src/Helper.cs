@@ -123,7 +123,11 @@ namespace GPIOTester
                                 var date = DateTime.ParseExact(file.Replace(folderPath, "").Substring(fileName.Length, dateFormat.Length), dateFormat, CultureInfo.InvariantCulture);
                                 // Files dated seven days or more before now are deleted; a parse
                                 // failure stops the whole sweep and returns -1.
-                                if (date <= DateTime.Now.AddDays(-7)) File.Delete(file);
+                                if (date <= DateTime.Now.AddDays(-7))
+                                {
+                                    File.Delete(file);
+                                    fileCount++;
+                                }
                             }
                             catch (Exception ex)
                             {
@@ -135,8 +139,8 @@ namespace GPIOTester
             {
             }
 
-            // fileCount is never incremented, so success always returns 0, and a failure listing
-            // the folder is swallowed and also returns 0.
+            // Returns how many files were deleted; a failure listing the folder, such as one that
+            // does not exist yet, is swallowed and returns 0.
             return fileCount;
         }
 

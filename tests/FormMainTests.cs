@@ -67,9 +67,18 @@ namespace GPIOTester.Tests
         }
 
         [Fact]
-        public void StartLogsAppAndLibraryVersion()
+        public void StartLogsAppAndLibraryVersionAndSweepsWeekOldLogs()
         {
+            Directory.CreateDirectory("Loging");
+            string weekOld = "Loging/App" + DateTime.Now.AddDays(-8).ToString("yyyyMMdd") + ".log";
+            string recent = "Loging/App" + DateTime.Now.AddDays(-2).ToString("yyyyMMdd") + ".log";
+            File.WriteAllText(weekOld, "");
+            File.WriteAllText(recent, "");
+
             Start();
+
+            Assert.False(File.Exists(weekOld));
+            Assert.True(File.Exists(recent));
 
             foreach (var text in new[] { Find<RichTextBox>("rtbxLogs").Text, File.ReadAllText(logFile) })
             {

@@ -59,5 +59,24 @@ namespace GPIOTester.Tests
             Assert.False(string.IsNullOrEmpty(error));
             Directory.Delete(folder, true);
         }
+
+        [Fact]
+        public void ClearLogCountsWhatItDeletesAndStopsOnANameWithoutDate()
+        {
+            var folder = NewFolder();
+            Directory.CreateDirectory(folder);
+            foreach (var daysBack in new[] { 7, 30, 6, 0 })
+                File.WriteAllText(folder + "App" + DateTime.Now.AddDays(-daysBack).ToString("yyyyMMdd") + ".log", "");
+            string error = null;
+
+            Assert.Equal(2, Helper.ClearLog(folder, "App", ref error));
+            Assert.Equal(2, Directory.GetFiles(folder).Length);
+            Assert.Equal(0, Helper.ClearLog(folder, "App", ref error));
+
+            File.WriteAllText(folder + "AppNotADate.log", "");
+            Assert.Equal(-1, Helper.ClearLog(folder, "App", ref error));
+            Assert.False(string.IsNullOrEmpty(error));
+            Directory.Delete(folder, true);
+        }
     }
 }
