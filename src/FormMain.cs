@@ -42,8 +42,7 @@ namespace GPIOTester
         static GPIO_PinParameters gpioTriggerOut; // GPIO_Susi pin index 1
 
         /// <summary>
-        /// Static and never cleared, so every INIT appends two more entries. After one INIT and
-        /// UNINIT, the next INIT passes four pins to Connected.
+        /// Emptied at every INIT, so Connected gets just the two pins chosen then.
         /// </summary>
         static List<GPIO_PinParameters> gpioPinList = new List<GPIO_PinParameters>();
 
@@ -201,6 +200,7 @@ namespace GPIOTester
             listPinIndex.Add(pinTriggerIn);
             listPinIndex.Add(pinTriggerOut);
 
+            gpioPinList.Clear();
             foreach (var pinIndex in listPinIndex)
             {
                 GPIO_PinParameters gpioPin = new GPIO_PinParameters()

@@ -123,6 +123,26 @@ namespace GPIOTester.Tests
         }
 
         [Fact]
+        public void SecondInitHandsTheBoardOnlyTheChosenPins()
+        {
+            Start();
+            Choose("FINTEK", "1");
+            Click("btnInit");
+            Click("btnInit");
+            Find<ComboBox>("cbxPinIn").SelectedItem = "01";
+            Find<ComboBox>("cbxPinOut").SelectedItem = "02";
+
+            Click("btnInit");
+            Fire("btnTriggerIN");
+
+            // What the program handed the board, as the stand-in's line log shows it.
+            var board = File.ReadAllLines("Loging/NIGPIO" + DateTime.Now.ToString("yyyyMMdd") + ".log");
+            var connected = board.Last(line => line.Contains("Connected"));
+            Assert.EndsWith("lines, all low: Pin_01, Pin_02", connected);
+            Assert.EndsWith("Pin_01 high", board[Array.LastIndexOf(board, connected) + 1]);
+        }
+
+        [Fact]
         public void InitRefusedForUnknownPinType()
         {
             Start();
