@@ -133,7 +133,7 @@ namespace GPIOTester.Tests
             Find<ComboBox>("cbxPinOut").SelectedItem = "02";
 
             Click("btnInit");
-            Fire("btnTriggerIN");
+            Click("btnTriggerIN");
 
             // What the program handed the board, as the stand-in's line log shows it.
             var board = File.ReadAllLines("Loging/NIGPIO" + DateTime.Now.ToString("yyyyMMdd") + ".log");

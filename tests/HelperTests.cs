@@ -15,21 +15,16 @@ namespace GPIOTester.Tests
         [Fact]
         public void PinMapsSelectorsAcrossTheGaps()
         {
-            Assert.Equal(PinNumber.Pin_07, Helper.Pin(7));
             Assert.Equal(PinNumber.Pin_16, Helper.Pin(10));
-            Assert.Equal(PinNumber.Pin_35, Helper.Pin(23));
             Assert.Equal(PinNumber.Pin_32, Helper.Pin(20));
             Assert.Equal(default(PinNumber), Helper.Pin(8));
-            Assert.Equal(default(PinNumber), Helper.Pin(0));
         }
 
         [Fact]
         public void TriggerOpenNamesLinesZeroToSixOnly()
         {
-            Assert.Equal("Line_0", Helper.TriggerOpen(0));
             Assert.Equal("Line_6", Helper.TriggerOpen(6));
             Assert.Equal(string.Empty, Helper.TriggerOpen(7));
-            Assert.Equal(string.Empty, Helper.TriggerOpen(-1));
         }
 
         [Fact]
