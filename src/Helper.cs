@@ -27,18 +27,18 @@ namespace GPIOTester
             gpioTypeName = NIGPIO.ControllerGPIO.GPIONameType(gpio);
             return gpio;
         }
-        internal static String TriggerOpen(Int32 direct)
+        internal static String TriggerOpen(Int32 direction)
         {
             String triggerOpen = String.Empty;
-            switch (direct)
+            switch (direction)
             {
-                case 0: triggerOpen = NIGPIO.OpenGPIO.Line_0.ToString(); break;
-                case 1: triggerOpen = NIGPIO.OpenGPIO.Line_1.ToString(); break;
-                case 2: triggerOpen = NIGPIO.OpenGPIO.Line_2.ToString(); break;
-                case 3: triggerOpen = NIGPIO.OpenGPIO.Line_3.ToString(); break;
-                case 4: triggerOpen = NIGPIO.OpenGPIO.Line_4.ToString(); break;
-                case 5: triggerOpen = NIGPIO.OpenGPIO.Line_5.ToString(); break;
-                case 6: triggerOpen = NIGPIO.OpenGPIO.Line_6.ToString(); break;
+                case 0: triggerOpen = NIGPIO.OpenGPIO.IN.ToString(); break;
+                case 1: triggerOpen = NIGPIO.OpenGPIO.OUT.ToString(); break;
+                case 2: triggerOpen = NIGPIO.OpenGPIO.IN_OUT.ToString(); break;
+                case 3: triggerOpen = NIGPIO.OpenGPIO.IN_HOLD.ToString(); break;
+                case 4: triggerOpen = NIGPIO.OpenGPIO.OUT_HOLD.ToString(); break;
+                case 5: triggerOpen = NIGPIO.OpenGPIO.IN_OUT_HOLD.ToString(); break;
+                case 6: triggerOpen = NIGPIO.OpenGPIO.RESET.ToString(); break;
             }
             // Values outside 0-6 return an empty string.
             return triggerOpen;

@@ -55,13 +55,14 @@ namespace GPIOTester.Tests
         }
 
         static readonly string[] triggers = { "btnTriggerIN", "btnTriggerOUT", "btnTriggerInOut", "btnTriggerInHold", "btnTriggerOutHold", "btnTriggerInOutHold", "btnTriggerReset" };
+        static readonly string[] triggerNames = { "IN", "OUT", "IN_OUT", "IN_HOLD", "OUT_HOLD", "IN_OUT_HOLD", "RESET" };
 
         void AssertTriggers(string gpioType, params string[] outcomes)
         {
             for (int direction = 0; direction < triggers.Length; direction++)
             {
                 var log = Fire(triggers[direction]);
-                Assert.EndsWith("Trigger Open | GPIO: " + gpioType + " | Trigger: Line_" + direction, log[0]);
+                Assert.EndsWith("Trigger Open | GPIO: " + gpioType + " | Trigger: " + triggerNames[direction], log[0]);
                 Assert.EndsWith("=> " + outcomes[direction], log[1]);
             }
         }

@@ -21,9 +21,9 @@ namespace GPIOTester.Tests
         }
 
         [Fact]
-        public void TriggerOpenNamesLinesZeroToSixOnly()
+        public void TriggerOpenNamesButtonCodesZeroToSixOnly()
         {
-            Assert.Equal("Line_6", Helper.TriggerOpen(6));
+            Assert.Equal("RESET", Helper.TriggerOpen(6));
             Assert.Equal(string.Empty, Helper.TriggerOpen(7));
         }
 

@@ -12,7 +12,7 @@ namespace NIGPIO
 {
     public enum GPIOType { SUSI, FINTEK, JHTECH, OpenGPIO5_6, OpenGPIO5_6_36 }
 
-    public enum OpenGPIO { IN, OUT, IN_OUT_HOLD, RESET, Line_0, Line_1, Line_2, Line_3, Line_4, Line_5, Line_6 }
+    public enum OpenGPIO { IN, OUT, IN_OUT, IN_HOLD, OUT_HOLD, IN_OUT_HOLD, RESET }
 
     public enum PinNumber
     {
