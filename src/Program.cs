@@ -1,5 +1,4 @@
 using System;
-using NIGPIO;
 
 namespace GPIOTester
 {
@@ -11,15 +10,12 @@ namespace GPIOTester
         [STAThread]
         static void Main()
         {
-            #region Launch desktop UI
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
 
             // FormMain reads Properties.Settings in its constructor, so the settings load before
             // the message loop starts.
-            FormMain frmMain = new FormMain();
-            System.Windows.Forms.Application.Run(frmMain);
-            #endregion Launch desktop app
+            System.Windows.Forms.Application.Run(new FormMain());
         }
     }
 }
