@@ -115,8 +115,7 @@ namespace GPIOTester
             }
             else
             {
-                string gpio = ControllerGPIO.GPIONameType(gpioType);
-                createLog(string.Format("UninitialGPIO  | GPIO: {0} | PortName: {1} | Pin: {2}", gpio, port, pinType));
+                createLog(string.Format("UninitialGPIO  | GPIO: {0} | PortName: {1} | Pin: {2}", ControllerGPIO.GPIONameType(gpioType), port, pinType));
                 string msg = string.Empty;
                 initGPIO = controllerGPIO.Disconnected(ref msg);
                 if (initGPIO == 0)
@@ -182,8 +181,7 @@ namespace GPIOTester
             pinType = Convert.ToInt32(tbxPinType.Text);
 
             #region Print log
-            string gpio = ControllerGPIO.GPIONameType(gpioType);
-            createLog(string.Format("InitialGPIO  | GPIO: {0} | PortName: {1} | Pin: {2}", gpio, port, pinType));
+            createLog(string.Format("InitialGPIO  | GPIO: {0} | PortName: {1} | Pin: {2}", ControllerGPIO.GPIONameType(gpioType), port, pinType));
             #endregion Print log
 
             #region Create object
@@ -257,8 +255,7 @@ namespace GPIOTester
             int trigger = -1;
             string msg = failed;
 
-            string gpio = ControllerGPIO.GPIONameType(gpioType);
-            createLog("Trigger Open | GPIO: " + gpio + " | Trigger: " + Helper.TriggerOpen(direction));
+            createLog("Trigger Open | GPIO: " + ControllerGPIO.GPIONameType(gpioType) + " | Trigger: " + Helper.TriggerOpen(direction));
 
             if (gpioType == GPIOType.SUSI)
             {
@@ -371,14 +368,12 @@ namespace GPIOTester
 
         private void cbxPinIn_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string pin = cbxPinIn.SelectedItem.ToString();
-            pinTriggerIn = Convert.ToInt32(pin);
+            pinTriggerIn = Convert.ToInt32(cbxPinIn.SelectedItem.ToString());
         }
 
         private void cbxPinOut_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string pin = cbxPinOut.SelectedItem.ToString();
-            pinTriggerOut = Convert.ToInt32(pin);
+            pinTriggerOut = Convert.ToInt32(cbxPinOut.SelectedItem.ToString());
         }
 
         private void defaultComponent()
@@ -436,8 +431,7 @@ namespace GPIOTester
             #region Print log on file
             // When the file write fails, its error text is shown on screen. The file does not get
             // that error line.
-            int result = Helper.WriteLog(logFolder, logFileName, message, ref refMessage);
-            if(result != 0)
+            if(Helper.WriteLog(logFolder, logFileName, message, ref refMessage) != 0)
             {
                 try
                 {

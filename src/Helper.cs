@@ -79,8 +79,7 @@ namespace GPIOTester
             {
                 if (Directory.Exists(logFolder))
                 {
-                    var info = new FileInfo(logFullName);
-                    if (!info.Exists)
+                    if (!File.Exists(logFullName))
                     {
                         File.CreateText(logFullName).Close();
                         File.AppendAllText(logFullName, oTime + "\t => " + message + "\r\n");
