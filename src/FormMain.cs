@@ -176,9 +176,9 @@ namespace GPIOTester
             initGPIO = -1;
             string msg = string.Empty;
 
-            // Throws FormatException on empty or non-numeric text. tbxPinType.MaxLength limits the
-            // input to two characters.
-            pinType = Convert.ToInt32(tbxPinType.Text);
+            // Empty or non-numeric text leaves initGPIO at -1, so the caller shows INIT Failed.
+            // tbxPinType.MaxLength limits the input to two characters.
+            if (!int.TryParse(tbxPinType.Text, out pinType)) return;
 
             #region Print log
             createLog(string.Format("InitialGPIO  | GPIO: {0} | PortName: {1} | Pin: {2}", ControllerGPIO.GPIONameType(gpioType), port, pinType));
@@ -209,13 +209,13 @@ namespace GPIOTester
                     outputParameters = new GPIO_OutputParameters()
                 };
 
-                // If IN and OUT are the same pin, only gpioTriggerIn is set, and the list gets two
+                // If IN and OUT are the same pin, both are set to it, and the list gets two
                 // entries for that pin.
                 if (pinIndex == pinTriggerIn)
                 {
                     gpioTriggerIn = gpioPin;
                 }
-                else if (pinIndex == pinTriggerOut)
+                if (pinIndex == pinTriggerOut)
                 {
                     gpioTriggerOut = gpioPin;
                 }
@@ -285,10 +285,10 @@ namespace GPIOTester
                         gpioOut.outputParameters.Delay = triggerDelay;
 
                         isOk = controllerGPIO.SetOutputPinValue(ref gpioIn);
-                        // Pauses 10 ms between the two pin writes. isOk keeps only the second
-                        // result, so a failure on the first pin is not reported.
+                        // Pauses 10 ms between the two pin writes. isOk is true only if both
+                        // writes succeed.
                         System.Threading.Thread.Sleep(10);
-                        isOk = controllerGPIO.SetOutputPinValue(ref gpioOut);
+                        isOk &= controllerGPIO.SetOutputPinValue(ref gpioOut);
                         break;
                     case 3: // Trigger IN HOLD
                     case 4: // Trigger OUT HOLD
@@ -306,7 +306,7 @@ namespace GPIOTester
 
                         isOk = controllerGPIO.SetOutputPinValue(ref gpioIn);
                         System.Threading.Thread.Sleep(10);
-                        isOk = controllerGPIO.SetOutputPinValue(ref gpioOut);
+                        isOk &= controllerGPIO.SetOutputPinValue(ref gpioOut);
                         break;
                     case 5: // Trigger IN - OUT HOLD
                         gpioIn.outputParameters.IsHigh = true;
@@ -316,7 +316,7 @@ namespace GPIOTester
 
                         isOk = controllerGPIO.SetOutputPinValue(ref gpioIn);
                         System.Threading.Thread.Sleep(10);
-                        isOk = controllerGPIO.SetOutputPinValue(ref gpioOut);
+                        isOk &= controllerGPIO.SetOutputPinValue(ref gpioOut);
                         break;
                 }
                 trigger = isOk ? 0 : -1;

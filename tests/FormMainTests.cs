@@ -144,15 +144,18 @@ namespace GPIOTester.Tests
         }
 
         [Fact]
-        public void InitRefusedForUnknownPinType()
+        public void InitRefusedForUnknownOrEmptyPinType()
         {
             Start();
-            Choose("SUSI", "5");
+            foreach (var pinType in new[] { "5", "" })
+            {
+                Choose("SUSI", pinType);
 
-            Click("btnInit");
+                Click("btnInit");
 
-            Assert.Equal("INIT Failed", Find<Label>("lblStatus").Text);
-            Assert.False(Find<GroupBox>("gbxTrigger").Enabled);
+                Assert.Equal("INIT Failed", Find<Label>("lblStatus").Text);
+                Assert.False(Find<GroupBox>("gbxTrigger").Enabled);
+            }
         }
 
         [Fact]
